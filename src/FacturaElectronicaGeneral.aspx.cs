@@ -263,7 +263,7 @@ namespace GeneXus.Programs
 			context.httpAjaxContext.ajax_rsp_assign_sdt_attri(sPrefix, false, "AV11TrnContextAtt", AV11TrnContextAtt);
 			// Str without LTrim keeps its padding, so EmpresaId 42 is stored as 16 spaces followed
 			// by "42".
-			AV11TrnContextAtt.gxTpr_Attributevalue = StringUtil.Str( (decimal)(AV7EmpresaId), 18, 0);
+			AV11TrnContextAtt.gxTpr_Attributevalue = StringUtil.Str( (decimal)(A1EmpresaId), 18, 0);
 			context.httpAjaxContext.ajax_rsp_assign_sdt_attri(sPrefix, false, "AV11TrnContextAtt", AV11TrnContextAtt);
 			// A fresh attribute object is created before each Add. Reusing one instance would
 			// leave the list holding the same object three times with the last name and value.
@@ -273,14 +273,14 @@ namespace GeneXus.Programs
 			context.httpAjaxContext.ajax_rsp_assign_sdt_attri(sPrefix, false, "AV11TrnContextAtt", AV11TrnContextAtt);
 			// The date is written in format 2 with "/" as the separator, matching how the issue
 			// date field is parsed.
-			AV11TrnContextAtt.gxTpr_Attributevalue = context.localUtil.DToC( AV8FEFechaAlta, 2, "/");
+			AV11TrnContextAtt.gxTpr_Attributevalue = context.localUtil.DToC( A2FEFechaAlta, 2, "/");
 			context.httpAjaxContext.ajax_rsp_assign_sdt_attri(sPrefix, false, "AV11TrnContextAtt", AV11TrnContextAtt);
 			AV10TrnContext.gxTpr_Attributes.Add(AV11TrnContextAtt, 0);
 			AV11TrnContextAtt = new SdtTransactionContext_Attribute(context);
 			AV11TrnContextAtt.gxTpr_Attributename = "FECabId";
 			context.httpAjaxContext.ajax_rsp_assign_sdt_attri(sPrefix, false, "AV11TrnContextAtt", AV11TrnContextAtt);
 			// FECabId uses width 15, not 18, and is also left padded.
-			AV11TrnContextAtt.gxTpr_Attributevalue = StringUtil.Str( (decimal)(AV9FECabId), 15, 0);
+			AV11TrnContextAtt.gxTpr_Attributevalue = StringUtil.Str( (decimal)(A3FECabId), 15, 0);
 			context.httpAjaxContext.ajax_rsp_assign_sdt_attri(sPrefix, false, "AV11TrnContextAtt", AV11TrnContextAtt);
 			AV10TrnContext.gxTpr_Attributes.Add(AV11TrnContextAtt, 0);
          // The context is saved as XML under the single session key "TrnContext". A later call

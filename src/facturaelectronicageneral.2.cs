@@ -1,19 +1,11 @@
 using System;
 using GeneXus;
 using GeneXus.Application;
-using GeneXus.Cryptography;
 using GeneXus.Data;
 using GeneXus.Http;
-using GeneXus.Procedure;
-using GeneXus.Search;
-using GeneXus.Storage;
 using GeneXus.Utils;
-using GeneXus.Web;
 using GeneXus.WebControls;
-using GeneXus.XML;
 using GeneXus.Encryption;
-using GeneXus.Http.Client;
-using GeneXus.Webservice;
 namespace GeneXus.Programs {
    public partial class facturaelectronicageneral : GXWebComponent, System.Web.SessionState.IRequiresSessionState
    {
@@ -47,10 +39,9 @@ namespace GeneXus.Programs {
             A316FEQRImageType = H001G2_A316FEQRImageType[0];
             n316FEQRImageType = H001G2_n316FEQRImageType[0];
             context.httpAjaxContext.ajax_rsp_assign_attri(sPrefix, false, "A316FEQRImageType", A316FEQRImageType);
-            // The QR image control's file name is taken from the column named as the image type,
-            // and its file type further down from the column named as the image name. These pairs
-            // are crossed, so a change to either column affects the other property.
-            edtFEQRImage_Filename = A316FEQRImageType;
+            // The QR image control's file type comes from the image type column, and its file name
+            // further down from the image name column, as for the PDF.
+            edtFEQRImage_Filetype = A316FEQRImageType;
             A422FEPDFType = H001G2_A422FEPDFType[0];
             n422FEPDFType = H001G2_n422FEPDFType[0];
             context.httpAjaxContext.ajax_rsp_assign_attri(sPrefix, false, "A422FEPDFType", A422FEPDFType);
@@ -61,7 +52,7 @@ namespace GeneXus.Programs {
             A315FEQRImageName = H001G2_A315FEQRImageName[0];
             n315FEQRImageName = H001G2_n315FEQRImageName[0];
             context.httpAjaxContext.ajax_rsp_assign_attri(sPrefix, false, "A315FEQRImageName", A315FEQRImageName);
-            edtFEQRImage_Filetype = A315FEQRImageName;
+            edtFEQRImage_Filename = A315FEQRImageName;
             context.httpAjaxContext.ajax_rsp_assign_prop(sPrefix, false, edtFEQRImage_Internalname, "Filetype", edtFEQRImage_Filetype);
             A436FEEMIInfoAdicionalEmisor = H001G2_A436FEEMIInfoAdicionalEmisor[0];
             n436FEEMIInfoAdicionalEmisor = H001G2_n436FEEMIInfoAdicionalEmisor[0];

@@ -1,9 +1,6 @@
 using GeneXus.Application;
 using GeneXus.Data.NTier;
-using GeneXus.Procedure;
-using GeneXus.Resources;
 using GeneXus.Utils;
-using GeneXus.Web.Security;
 using System;
 using System.Web.UI;
 namespace GeneXus.Programs
@@ -13,12 +10,8 @@ namespace GeneXus.Programs
     using GeneXus.Application;
     using GeneXus.Data;
     using GeneXus.Data.NTier;
-    using GeneXus.Data.NTier.ADO;
     using GeneXus.Http;
-    using GeneXus.Http.Client;
     using GeneXus.Http.Server;
-    using GeneXus.Metadata;
-    using GeneXus.Procedure;
     using GeneXus.Utils;
     using GeneXus.WebControls;
     using System.Web.SessionState;

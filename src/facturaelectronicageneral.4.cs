@@ -3,14 +3,11 @@ using System.Web.UI;
 using System.Xml.Serialization;
 using GeneXus;
 using GeneXus.Application;
-using GeneXus.Cache;
 using GeneXus.Data;
 using GeneXus.Data.NTier;
 using GeneXus.Http;
 using GeneXus.Http.Server;
-using GeneXus.Procedure;
 using GeneXus.Utils;
-using GeneXus.Web;
 
 namespace GeneXus.Programs {
    public partial class facturaelectronicageneral : GXWebComponent, System.Web.SessionState.IRequiresSessionState
