@@ -1,13 +1,22 @@
 using System;
+using GeneXus.Encryption;
 using GeneXus.Utils;
 
 namespace GeneXus.Programs {
    public partial class facturaelectronicageneral : GeneXus.Http.GXWebComponent, System.Web.SessionState.IRequiresSessionState
    {
+      /// <summary>
+      /// A request without the GX_SESSION_ID cookie gets one: a new key for the session, encrypted
+      /// with the server key, which STRUP1G0 decrypts into GXKey on a post back.
+      /// </summary>
       protected void PA1G2( )
       {
          if ( nDonePA == 0 )
          {
+            if ( ( gxcookieaux == 0 ) && string.IsNullOrEmpty( context.GetCookie( "GX_SESSION_ID")) )
+            {
+               gxcookieaux = context.SetCookie( "GX_SESSION_ID", Crypto.Encrypt64( Crypto.GetEncryptionKey( ), Crypto.GetServerKey( )), "/");
+            }
             nDonePA = 1;
          }
       }

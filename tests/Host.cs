@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Net;
 using System.Net.Http;
+using System.Text.RegularExpressions;
 using Newtonsoft.Json.Linq;
 
 namespace FacturaElectronica.Tests
@@ -28,9 +29,28 @@ namespace FacturaElectronica.Tests
             return client.SendAsync(request).Result;
         }
 
-        public HttpResponseMessage Post(string path, IEnumerable<KeyValuePair<string, string>> fields)
+        public string Post(string path, IEnumerable<KeyValuePair<string, string>> fields, bool ajax = false)
         {
-            return client.PostAsync(path, new FormUrlEncodedContent(fields)).Result;
+            var request = new HttpRequestMessage(HttpMethod.Post, path) { Content = new FormUrlEncodedContent(fields) };
+            if (ajax)
+            {
+                request.Headers.Add("X-Requested-With", "XMLHttpRequest");
+            }
+            return client.SendAsync(request).Result.Content.ReadAsStringAsync().Result;
+        }
+
+        /// <summary>What a browser posts for the page's form: each field's value, a checkbox only while checked.</summary>
+        public static List<KeyValuePair<string, string>> Fields(string html)
+        {
+            var fields = new List<KeyValuePair<string, string>>();
+            foreach (Match field in Regex.Matches(html, "<(?:input|select) [^>]*?name=\"([^\"]*)\"[^>]*?(?:value=\"([^\"]*)\"[^>]*>|>(?:<option value=\"([^\"]*)\"))"))
+            {
+                if (!field.Value.Contains("type=\"checkbox\"") || field.Value.Contains("checked"))
+                {
+                    fields.Add(new KeyValuePair<string, string>(field.Groups[1].Value, WebUtility.HtmlDecode(field.Groups[2].Value + field.Groups[3].Value)));
+                }
+            }
+            return fields;
         }
 
         public string Text(string path, bool ajax = false)
