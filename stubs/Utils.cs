@@ -6,6 +6,7 @@ using System.Collections.Generic;
 using System.Configuration;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Security.Cryptography;
 using System.Text;
 using System.Web;
@@ -364,7 +365,7 @@ namespace GeneXus.Encryption
                 byte[] all = Convert.FromBase64String(value ?? "");
                 using (Aes aes = Cipher(key))
                 {
-                    aes.IV = SubArray(all, 0, 16);
+                    aes.IV = all.Take(16).ToArray();
                     using (ICryptoTransform decryptor = aes.CreateDecryptor())
                     {
                         return Encoding.UTF8.GetString(decryptor.TransformFinalBlock(all, 16, all.Length - 16));
@@ -375,13 +376,6 @@ namespace GeneXus.Encryption
             {
                 return "";
             }
-        }
-
-        private static byte[] SubArray(byte[] all, int from, int count)
-        {
-            byte[] part = new byte[count];
-            Array.Copy(all, from, part, 0, count);
-            return part;
         }
     }
 }

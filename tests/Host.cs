@@ -19,9 +19,8 @@ namespace FacturaElectronica.Tests
             client = new HttpClient(new HttpClientHandler { CookieContainer = new CookieContainer(), AllowAutoRedirect = false }) { BaseAddress = new Uri(baseUrl) };
         }
 
-        public HttpResponseMessage Get(string path, bool ajax = false)
+        private HttpResponseMessage Send(HttpRequestMessage request, bool ajax)
         {
-            var request = new HttpRequestMessage(HttpMethod.Get, path);
             if (ajax)
             {
                 request.Headers.Add("X-Requested-With", "XMLHttpRequest");
@@ -29,14 +28,15 @@ namespace FacturaElectronica.Tests
             return client.SendAsync(request).Result;
         }
 
+        public HttpResponseMessage Get(string path, bool ajax = false)
+        {
+            return Send(new HttpRequestMessage(HttpMethod.Get, path), ajax);
+        }
+
         public string Post(string path, IEnumerable<KeyValuePair<string, string>> fields, bool ajax = false)
         {
             var request = new HttpRequestMessage(HttpMethod.Post, path) { Content = new FormUrlEncodedContent(fields) };
-            if (ajax)
-            {
-                request.Headers.Add("X-Requested-With", "XMLHttpRequest");
-            }
-            return client.SendAsync(request).Result.Content.ReadAsStringAsync().Result;
+            return Send(request, ajax).Content.ReadAsStringAsync().Result;
         }
 
         /// <summary>What a browser posts for the page's form: each field's value, a checkbox only while checked.</summary>
