@@ -51,6 +51,10 @@ http {
   access_log $RUN/$1-nginx-access.log;
   server {
     listen 127.0.0.1:$2;
+    # The files that cursors write are served by nginx itself, not passed through to Mono.
+    location /blobs/ {
+      root $dir;
+    }
     location / {
       root $dir;
       fastcgi_pass 127.0.0.1:$3;
