@@ -230,8 +230,8 @@ namespace GeneXus.Utils
             var json = new Dictionary<string, object>();
             foreach (string name in names)
             {
-                var items = fields[name] as System.Collections.IEnumerable;
-                if (items != null && !(fields[name] is string))
+                var items = fields[name] as System.Collections.IList;
+                if (items != null)
                 {
                     var list = new List<object>();
                     foreach (GxUserType item in items)
@@ -265,12 +265,12 @@ namespace GeneXus.Utils
             foreach (string field in names)
             {
                 object value = fields[field];
-                var items = value as System.Collections.IEnumerable;
+                var items = value as System.Collections.IList;
                 if (value is bool)
                 {
                     writer.WriteElementString(field, ns, StringUtil.BoolToStr((bool)value));
                 }
-                else if (items != null && !(value is string))
+                else if (items != null)
                 {
                     writer.WriteStartElement(field, ns);
                     foreach (GxUserType item in items)
