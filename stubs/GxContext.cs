@@ -55,6 +55,11 @@ namespace GeneXus.Application
         public GxContext()
         {
             HttpContext = HttpContext.Current;
+            // HTML is written as UTF-8 and its Content-Type names it; an Ajax request's JSON keeps the bare type.
+            if (!isAjaxRequest())
+            {
+                HttpContext.Response.Charset = "utf-8";
+            }
             httpAjaxContext = new HttpAjaxContext();
             localUtil = new LocalUtil();
             // An Ajax request answers JSON alone, so what is written outside a component is dropped.

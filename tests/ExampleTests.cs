@@ -14,7 +14,9 @@ namespace FacturaElectronica.Tests
         [Fact]
         public void GetDrawsTheInvoiceInsideThePageForm()
         {
-            string html = new Host(Host.Main).Text(Invoice);
+            var response = new Host(Host.Main).Get(Invoice);
+            Assert.Equal("text/html; charset=utf-8", response.Content.Headers.ContentType.ToString());
+            string html = response.Content.ReadAsStringAsync().Result;
             Assert.Contains("<head><title>FacturaElectronica</title><link rel=\"stylesheet\" type=\"text/css\" href=\"calendar-system.css?1346380\"/><link rel=\"stylesheet\" type=\"text/css\" href=\"Classic.css?10461814\"/><script type=\"text/javascript\" src=\"facturaelectronicageneral.js?2016129105050\"></script></head>", html);
             Assert.Contains("<input type=\"hidden\" name=\"vFEFECHAALTA\" id=\"vFEFECHAALTA\" value=\"01/12/26\"/>", html);
             Assert.Contains("name=\"W0002A2FEFechaAlta_CTRL\" id=\"W0002A2FEFechaAlta_CTRL\" value=\"vFEFECHAALTA\"", html);
