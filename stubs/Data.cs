@@ -218,7 +218,7 @@ namespace GeneXus.Data.NTier
 
         public string getVarchar(int id)
         {
-            return Convert.ToString(Value(id)) ?? "";
+            return Convert.ToString(Value(id));
         }
 
         public DateTime getGXDate(int id)
