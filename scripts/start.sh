@@ -48,6 +48,7 @@ pid $RUN/$1-nginx.pid;
 error_log $RUN/$1-nginx-error.log;
 events { worker_connections 64; }
 http {
+  include /etc/nginx/mime.types;
   access_log $RUN/$1-nginx-access.log;
   server {
     listen 127.0.0.1:$2;

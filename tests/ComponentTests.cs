@@ -31,7 +31,10 @@ namespace FacturaElectronica.Tests
             Assert.Matches("<img id=\"W0002FEQRIMAGE_img\" src=\"blobs/[0-9a-f]+\\.png\" alt=\"qr.png\"/>", content);
             Assert.Equal("png", (string)json["gxProps"]["W0002"]["W0002FEQRIMAGE"]["Filetype"]);
             Assert.Contains(">factura.pdf</a>", content);
-            Assert.StartsWith("%PDF", host.Text((string)values["A420FEPDF"]));
+            var pdf = host.Get((string)values["A420FEPDF"]);
+            Assert.Equal("application/pdf", pdf.Content.Headers.ContentType.MediaType);
+            Assert.StartsWith("%PDF", pdf.Content.ReadAsStringAsync().Result);
+            Assert.Equal("image/png", host.Get((string)values["A314FEQRImage"]).Content.Headers.ContentType.MediaType);
             Assert.Equal("0", (string)json["gxProps"]["W0002"]["W0002FEPDFTYPE"]["Visible"]);
             // The transaction context carries the invoice's keys, and the session holds its XML.
             var attributes = values["AV10TrnContext"]["Attributes"];
