@@ -1,22 +1,15 @@
 using GeneXus.Application;
+using GeneXus.Data;
 using GeneXus.Data.NTier;
+using GeneXus.Http;
+using GeneXus.Http.Server;
 using GeneXus.Utils;
+using GeneXus.WebControls;
 using System;
+using System.Web.SessionState;
 using System.Web.UI;
 namespace GeneXus.Programs
 {
-    #region trasladados
-    using System;
-    using GeneXus.Application;
-    using GeneXus.Data;
-    using GeneXus.Data.NTier;
-    using GeneXus.Http;
-    using GeneXus.Http.Server;
-    using GeneXus.Utils;
-    using GeneXus.WebControls;
-    using System.Web.SessionState;
-    #endregion
-
     public partial class facturaelectronicageneral : GXWebComponent, System.Web.SessionState.IRequiresSessionState
     {
         /// <summary>
