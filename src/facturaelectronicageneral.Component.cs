@@ -21,11 +21,11 @@ namespace GeneXus.Programs
         {
             createObjects();
             initialize();
-            A1EmpresaId = (long)(Convert.ToInt64(getParm(obj, 0)));
+            A1EmpresaId = Convert.ToInt64(getParm(obj, 0));
             context.httpAjaxContext.ajax_rsp_assign_attri(sPrefix, false, "A1EmpresaId", StringUtil.LTrim(StringUtil.Str(A1EmpresaId, 18, 0)));
             A2FEFechaAlta = (DateTime)getParm(obj, 1);
             context.httpAjaxContext.ajax_rsp_assign_attri(sPrefix, false, "A2FEFechaAlta", context.localUtil.Format(A2FEFechaAlta, "99/99/99"));
-            A3FECabId = (long)(Convert.ToInt64(getParm(obj, 2)));
+            A3FECabId = Convert.ToInt64(getParm(obj, 2));
             context.httpAjaxContext.ajax_rsp_assign_attri(sPrefix, false, "A3FECabId", StringUtil.LTrim(StringUtil.Str(A3FECabId, 15, 0)));
             return;
         }
@@ -47,8 +47,8 @@ namespace GeneXus.Programs
             BackMsgLst = context.GX_msglist;
             context.GX_msglist = LclMsgLst;
             sDynURL = sGXDynURL;
-            nGotPars = (short)(1);
-            nGXWrapped = (short)(1);
+            nGotPars = 1;
+            nGXWrapped = 1;
             // Wrapped mode is on only during the render, and it also stops include_jscripts from
             // adding the component's own script file.
             context.SetWrapped(true);
@@ -88,7 +88,7 @@ namespace GeneXus.Programs
         }
         public override void componentprepare(Object[] obj)
         {
-            wbLoad = (bool)(false);
+            wbLoad = false;
             sCompPrefix = (string)getParm(obj, 0);
             sSFPrefix = (string)getParm(obj, 1);
             sPrefix = sCompPrefix + sSFPrefix;
@@ -113,11 +113,11 @@ namespace GeneXus.Programs
             }
             else
             {
-                A1EmpresaId = (long)(Convert.ToInt64(getParm(obj, 2)));
+                A1EmpresaId = Convert.ToInt64(getParm(obj, 2));
                 context.httpAjaxContext.ajax_rsp_assign_attri(sPrefix, false, "A1EmpresaId", StringUtil.LTrim(StringUtil.Str(A1EmpresaId, 18, 0)));
                 A2FEFechaAlta = (DateTime)getParm(obj, 3);
                 context.httpAjaxContext.ajax_rsp_assign_attri(sPrefix, false, "A2FEFechaAlta", context.localUtil.Format(A2FEFechaAlta, "99/99/99"));
-                A3FECabId = (long)(Convert.ToInt64(getParm(obj, 4)));
+                A3FECabId = Convert.ToInt64(getParm(obj, 4));
                 context.httpAjaxContext.ajax_rsp_assign_attri(sPrefix, false, "A3FECabId", StringUtil.LTrim(StringUtil.Str(A3FECabId, 15, 0)));
             }
             // Numbers are parsed with "," as the thousands separator and "." as the decimal
@@ -282,7 +282,7 @@ namespace GeneXus.Programs
                 StrCtrl1 = sGXControl;
             }
             // If the name is only "&", the remaining part is empty and the read uses prefix+"v".
-            return (string)(cgiGet(sPrefix + "v" + StringUtil.Upper(StrCtrl1)));
+            return cgiGet(sPrefix + "v" + StringUtil.Upper(StrCtrl1));
         }
         public override void componentjscripts()
         {
@@ -296,12 +296,12 @@ namespace GeneXus.Programs
         {
             AddStyleSheetFile("calendar-system.css", "?1346380");
             AddThemeStyleSheetFile("", context.GetTheme() + ".css", "?10461814");
-            idxLst = (int)(1);
+            idxLst = 1;
             // Form.Jscriptsrc is indexed from 1, so the loop runs from 1 to Count inclusive.
             while (idxLst <= Form.Jscriptsrc.Count)
             {
-                context.AddJavascriptSource(StringUtil.RTrim(((string)Form.Jscriptsrc.Item(idxLst))), "?20161291050499");
-                idxLst = (int)(idxLst + 1);
+                context.AddJavascriptSource(StringUtil.RTrim(Form.Jscriptsrc.Item(idxLst)), "?20161291050499");
+                idxLst = idxLst + 1;
             }
         }
         protected void include_jscripts()

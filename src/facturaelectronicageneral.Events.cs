@@ -45,10 +45,10 @@ namespace GeneXus.Programs
 				n4FEIDDocTipoCFE = false;
 				// Each value is echoed back to the client formatted to its field width, then
 				// left-trimmed. For example, 5 with Str(...,3,0) is "  5", which is sent as "5".
-				context.httpAjaxContext.ajax_rsp_assign_attri(sPrefix, false, "A4FEIDDocTipoCFE", StringUtil.LTrim( StringUtil.Str( (decimal)(A4FEIDDocTipoCFE), 3, 0)));
+				context.httpAjaxContext.ajax_rsp_assign_attri(sPrefix, false, "A4FEIDDocTipoCFE", StringUtil.LTrim( StringUtil.Str( A4FEIDDocTipoCFE, 3, 0)));
 				A6FEIDDocNro = (int)(context.localUtil.CToN( cgiGet( edtFEIDDocNro_Internalname), ",", "."));
 				n6FEIDDocNro = false;
-				context.httpAjaxContext.ajax_rsp_assign_attri(sPrefix, false, "A6FEIDDocNro", StringUtil.LTrim( StringUtil.Str( (decimal)(A6FEIDDocNro), 7, 0)));
+				context.httpAjaxContext.ajax_rsp_assign_attri(sPrefix, false, "A6FEIDDocNro", StringUtil.LTrim( StringUtil.Str( A6FEIDDocNro, 7, 0)));
 				A5FEIDDocSerie = cgiGet( edtFEIDDocSerie_Internalname);
 				n5FEIDDocSerie = false;
 				context.httpAjaxContext.ajax_rsp_assign_attri(sPrefix, false, "A5FEIDDocSerie", A5FEIDDocSerie);
@@ -71,10 +71,10 @@ namespace GeneXus.Programs
 				n224FECabAptaResumen = false;
 				// One-digit flags are sent without LTrim because Str(...,1,0) has no padding to
 				// strip.
-				context.httpAjaxContext.ajax_rsp_assign_attri(sPrefix, false, "A224FECabAptaResumen", StringUtil.Str( (decimal)(A224FECabAptaResumen), 1, 0));
+				context.httpAjaxContext.ajax_rsp_assign_attri(sPrefix, false, "A224FECabAptaResumen", StringUtil.Str( A224FECabAptaResumen, 1, 0));
 				A225FECabSuperaTope = (short)(context.localUtil.CToN( cgiGet( edtFECabSuperaTope_Internalname), ",", "."));
 				n225FECabSuperaTope = false;
-				context.httpAjaxContext.ajax_rsp_assign_attri(sPrefix, false, "A225FECabSuperaTope", StringUtil.Str( (decimal)(A225FECabSuperaTope), 1, 0));
+				context.httpAjaxContext.ajax_rsp_assign_attri(sPrefix, false, "A225FECabSuperaTope", StringUtil.Str( A225FECabSuperaTope, 1, 0));
 				A154FEError = cgiGet( edtFEError_Internalname);
 				n154FEError = false;
 				context.httpAjaxContext.ajax_rsp_assign_attri(sPrefix, false, "A154FEError", A154FEError);
@@ -87,7 +87,7 @@ namespace GeneXus.Programs
 				context.httpAjaxContext.ajax_rsp_assign_attri(sPrefix, false, "A232FEEstadoEntreEmpresas", A232FEEstadoEntreEmpresas);
 				A236SobreEEId = (long)(context.localUtil.CToN( cgiGet( edtSobreEEId_Internalname), ",", "."));
 				n236SobreEEId = false;
-				context.httpAjaxContext.ajax_rsp_assign_attri(sPrefix, false, "A236SobreEEId", StringUtil.LTrim( StringUtil.Str( (decimal)(A236SobreEEId), 10, 0)));
+				context.httpAjaxContext.ajax_rsp_assign_attri(sPrefix, false, "A236SobreEEId", StringUtil.LTrim( StringUtil.Str( A236SobreEEId, 10, 0)));
 				A259FEQRLink = cgiGet( edtFEQRLink_Internalname);
 				n259FEQRLink = false;
 				context.httpAjaxContext.ajax_rsp_assign_attri(sPrefix, false, "A259FEQRLink", A259FEQRLink);
@@ -102,16 +102,16 @@ namespace GeneXus.Programs
 				context.httpAjaxContext.ajax_rsp_assign_attri(sPrefix, false, "A298FERECCompraId", A298FERECCompraId);
 				A310FEFacturaEsExterna = (short)(context.localUtil.CToN( cgiGet( edtFEFacturaEsExterna_Internalname), ",", "."));
 				n310FEFacturaEsExterna = false;
-				context.httpAjaxContext.ajax_rsp_assign_attri(sPrefix, false, "A310FEFacturaEsExterna", StringUtil.Str( (decimal)(A310FEFacturaEsExterna), 1, 0));
+				context.httpAjaxContext.ajax_rsp_assign_attri(sPrefix, false, "A310FEFacturaEsExterna", StringUtil.Str( A310FEFacturaEsExterna, 1, 0));
 				A311FEIDDocClauVenta = cgiGet( edtFEIDDocClauVenta_Internalname);
 				n311FEIDDocClauVenta = false;
 				context.httpAjaxContext.ajax_rsp_assign_attri(sPrefix, false, "A311FEIDDocClauVenta", A311FEIDDocClauVenta);
 				A312FEIDDocModVenta = (short)(context.localUtil.CToN( cgiGet( edtFEIDDocModVenta_Internalname), ",", "."));
 				n312FEIDDocModVenta = false;
-				context.httpAjaxContext.ajax_rsp_assign_attri(sPrefix, false, "A312FEIDDocModVenta", StringUtil.LTrim( StringUtil.Str( (decimal)(A312FEIDDocModVenta), 2, 0)));
+				context.httpAjaxContext.ajax_rsp_assign_attri(sPrefix, false, "A312FEIDDocModVenta", StringUtil.LTrim( StringUtil.Str( A312FEIDDocModVenta, 2, 0)));
 				A313FEIDDocViaTransp = (short)(context.localUtil.CToN( cgiGet( edtFEIDDocViaTransp_Internalname), ",", "."));
 				n313FEIDDocViaTransp = false;
-				context.httpAjaxContext.ajax_rsp_assign_attri(sPrefix, false, "A313FEIDDocViaTransp", StringUtil.LTrim( StringUtil.Str( (decimal)(A313FEIDDocViaTransp), 2, 0)));
+				context.httpAjaxContext.ajax_rsp_assign_attri(sPrefix, false, "A313FEIDDocViaTransp", StringUtil.LTrim( StringUtil.Str( A313FEIDDocViaTransp, 2, 0)));
 				A314FEQRImage = cgiGet( edtFEQRImage_Internalname);
 				n314FEQRImage = false;
 				context.httpAjaxContext.ajax_rsp_assign_attri(sPrefix, false, "A314FEQRImage", A314FEQRImage);
@@ -120,13 +120,13 @@ namespace GeneXus.Programs
 				context.httpAjaxContext.ajax_rsp_assign_attri(sPrefix, false, "A321FEFacturaIdUnico", A321FEFacturaIdUnico);
 				A324FEFacturaSincronizada = (short)(context.localUtil.CToN( cgiGet( edtFEFacturaSincronizada_Internalname), ",", "."));
 				n324FEFacturaSincronizada = false;
-				context.httpAjaxContext.ajax_rsp_assign_attri(sPrefix, false, "A324FEFacturaSincronizada", StringUtil.Str( (decimal)(A324FEFacturaSincronizada), 1, 0));
+				context.httpAjaxContext.ajax_rsp_assign_attri(sPrefix, false, "A324FEFacturaSincronizada", StringUtil.Str( A324FEFacturaSincronizada, 1, 0));
 				A340FENroOrdId = (short)(context.localUtil.CToN( cgiGet( edtFENroOrdId_Internalname), ",", "."));
 				n340FENroOrdId = false;
-				context.httpAjaxContext.ajax_rsp_assign_attri(sPrefix, false, "A340FENroOrdId", StringUtil.LTrim( StringUtil.Str( (decimal)(A340FENroOrdId), 4, 0)));
+				context.httpAjaxContext.ajax_rsp_assign_attri(sPrefix, false, "A340FENroOrdId", StringUtil.LTrim( StringUtil.Str( A340FENroOrdId, 4, 0)));
 				A341FENroOrdIdEE = (short)(context.localUtil.CToN( cgiGet( edtFENroOrdIdEE_Internalname), ",", "."));
 				n341FENroOrdIdEE = false;
-				context.httpAjaxContext.ajax_rsp_assign_attri(sPrefix, false, "A341FENroOrdIdEE", StringUtil.LTrim( StringUtil.Str( (decimal)(A341FENroOrdIdEE), 4, 0)));
+				context.httpAjaxContext.ajax_rsp_assign_attri(sPrefix, false, "A341FENroOrdIdEE", StringUtil.LTrim( StringUtil.Str( A341FENroOrdIdEE, 4, 0)));
 				A344FEFinInterfase = cgiGet( edtFEFinInterfase_Internalname);
 				n344FEFinInterfase = false;
 				context.httpAjaxContext.ajax_rsp_assign_attri(sPrefix, false, "A344FEFinInterfase", A344FEFinInterfase);
@@ -140,10 +140,10 @@ namespace GeneXus.Programs
 				context.httpAjaxContext.ajax_rsp_assign_attri(sPrefix, false, "A384FERespuestaConfirmada", StringUtil.BoolToStr( A384FERespuestaConfirmada));
 				A403FECFRucEmisor = (long)(context.localUtil.CToN( cgiGet( edtFECFRucEmisor_Internalname), ",", "."));
 				n403FECFRucEmisor = false;
-				context.httpAjaxContext.ajax_rsp_assign_attri(sPrefix, false, "A403FECFRucEmisor", StringUtil.LTrim( StringUtil.Str( (decimal)(A403FECFRucEmisor), 12, 0)));
+				context.httpAjaxContext.ajax_rsp_assign_attri(sPrefix, false, "A403FECFRucEmisor", StringUtil.LTrim( StringUtil.Str( A403FECFRucEmisor, 12, 0)));
 				A404FECFTipoDocMdte = (short)(context.localUtil.CToN( cgiGet( edtFECFTipoDocMdte_Internalname), ",", "."));
 				n404FECFTipoDocMdte = false;
-				context.httpAjaxContext.ajax_rsp_assign_attri(sPrefix, false, "A404FECFTipoDocMdte", StringUtil.LTrim( StringUtil.Str( (decimal)(A404FECFTipoDocMdte), 2, 0)));
+				context.httpAjaxContext.ajax_rsp_assign_attri(sPrefix, false, "A404FECFTipoDocMdte", StringUtil.LTrim( StringUtil.Str( A404FECFTipoDocMdte, 2, 0)));
 				A405FECFPais = cgiGet( edtFECFPais_Internalname);
 				n405FECFPais = false;
 				context.httpAjaxContext.ajax_rsp_assign_attri(sPrefix, false, "A405FECFPais", A405FECFPais);
@@ -165,7 +165,7 @@ namespace GeneXus.Programs
 				// The mail message id is parsed as a long and echoed with width 12.
 				A428FECorreoReceptorMailMensajeID = (long)(context.localUtil.CToN( cgiGet( edtFECorreoReceptorMailMensajeID_Internalname), ",", "."));
 				n428FECorreoReceptorMailMensajeID = false;
-				context.httpAjaxContext.ajax_rsp_assign_attri(sPrefix, false, "A428FECorreoReceptorMailMensajeID", StringUtil.LTrim( StringUtil.Str( (decimal)(A428FECorreoReceptorMailMensajeID), 12, 0)));
+				context.httpAjaxContext.ajax_rsp_assign_attri(sPrefix, false, "A428FECorreoReceptorMailMensajeID", StringUtil.LTrim( StringUtil.Str( A428FECorreoReceptorMailMensajeID, 12, 0)));
 				A433FETOTMntTotCredFisc = context.localUtil.CToN( cgiGet( edtFETOTMntTotCredFisc_Internalname), ",", ".");
 				n433FETOTMntTotCredFisc = false;
 				context.httpAjaxContext.ajax_rsp_assign_attri(sPrefix, false, "A433FETOTMntTotCredFisc", StringUtil.LTrim( StringUtil.Str( A433FETOTMntTotCredFisc, 18, 2)));
@@ -227,19 +227,19 @@ namespace GeneXus.Programs
 			// The key fields and the name and type fields of the QR image and PDF are hidden. Each
 			// change is pushed to the client as the property "Visible" with the value "0".
 			edtEmpresaId_Visible = 0;
-			context.httpAjaxContext.ajax_rsp_assign_prop(sPrefix, false, edtEmpresaId_Internalname, "Visible", StringUtil.LTrim( StringUtil.Str( (decimal)(edtEmpresaId_Visible), 5, 0)));
+			context.httpAjaxContext.ajax_rsp_assign_prop(sPrefix, false, edtEmpresaId_Internalname, "Visible", StringUtil.LTrim( StringUtil.Str( edtEmpresaId_Visible, 5, 0)));
 			edtFEFechaAlta_Visible = 0;
-			context.httpAjaxContext.ajax_rsp_assign_prop(sPrefix, false, edtFEFechaAlta_Internalname, "Visible", StringUtil.LTrim( StringUtil.Str( (decimal)(edtFEFechaAlta_Visible), 5, 0)));
+			context.httpAjaxContext.ajax_rsp_assign_prop(sPrefix, false, edtFEFechaAlta_Internalname, "Visible", StringUtil.LTrim( StringUtil.Str( edtFEFechaAlta_Visible, 5, 0)));
 			edtFECabId_Visible = 0;
-			context.httpAjaxContext.ajax_rsp_assign_prop(sPrefix, false, edtFECabId_Internalname, "Visible", StringUtil.LTrim( StringUtil.Str( (decimal)(edtFECabId_Visible), 5, 0)));
+			context.httpAjaxContext.ajax_rsp_assign_prop(sPrefix, false, edtFECabId_Internalname, "Visible", StringUtil.LTrim( StringUtil.Str( edtFECabId_Visible, 5, 0)));
 			edtFEQRImageName_Visible = 0;
-			context.httpAjaxContext.ajax_rsp_assign_prop(sPrefix, false, edtFEQRImageName_Internalname, "Visible", StringUtil.LTrim( StringUtil.Str( (decimal)(edtFEQRImageName_Visible), 5, 0)));
+			context.httpAjaxContext.ajax_rsp_assign_prop(sPrefix, false, edtFEQRImageName_Internalname, "Visible", StringUtil.LTrim( StringUtil.Str( edtFEQRImageName_Visible, 5, 0)));
 			edtFEQRImageType_Visible = 0;
-			context.httpAjaxContext.ajax_rsp_assign_prop(sPrefix, false, edtFEQRImageType_Internalname, "Visible", StringUtil.LTrim( StringUtil.Str( (decimal)(edtFEQRImageType_Visible), 5, 0)));
+			context.httpAjaxContext.ajax_rsp_assign_prop(sPrefix, false, edtFEQRImageType_Internalname, "Visible", StringUtil.LTrim( StringUtil.Str( edtFEQRImageType_Visible, 5, 0)));
 			edtFEPDFName_Visible = 0;
-			context.httpAjaxContext.ajax_rsp_assign_prop(sPrefix, false, edtFEPDFName_Internalname, "Visible", StringUtil.LTrim( StringUtil.Str( (decimal)(edtFEPDFName_Visible), 5, 0)));
+			context.httpAjaxContext.ajax_rsp_assign_prop(sPrefix, false, edtFEPDFName_Internalname, "Visible", StringUtil.LTrim( StringUtil.Str( edtFEPDFName_Visible, 5, 0)));
 			edtFEPDFType_Visible = 0;
-			context.httpAjaxContext.ajax_rsp_assign_prop(sPrefix, false, edtFEPDFType_Internalname, "Visible", StringUtil.LTrim( StringUtil.Str( (decimal)(edtFEPDFType_Visible), 5, 0)));
+			context.httpAjaxContext.ajax_rsp_assign_prop(sPrefix, false, edtFEPDFType_Internalname, "Visible", StringUtil.LTrim( StringUtil.Str( edtFEPDFType_Visible, 5, 0)));
 		}
 
 		protected void S112( )
@@ -263,7 +263,7 @@ namespace GeneXus.Programs
 			context.httpAjaxContext.ajax_rsp_assign_sdt_attri(sPrefix, false, "AV11TrnContextAtt", AV11TrnContextAtt);
 			// Str without LTrim keeps its padding, so EmpresaId 42 is stored as 16 spaces followed
 			// by "42".
-			AV11TrnContextAtt.gxTpr_Attributevalue = StringUtil.Str( (decimal)(A1EmpresaId), 18, 0);
+			AV11TrnContextAtt.gxTpr_Attributevalue = StringUtil.Str( A1EmpresaId, 18, 0);
 			context.httpAjaxContext.ajax_rsp_assign_sdt_attri(sPrefix, false, "AV11TrnContextAtt", AV11TrnContextAtt);
 			// A fresh attribute object is created before each Add. Reusing one instance would
 			// leave the list holding the same object three times with the last name and value.
@@ -280,7 +280,7 @@ namespace GeneXus.Programs
 			AV11TrnContextAtt.gxTpr_Attributename = "FECabId";
 			context.httpAjaxContext.ajax_rsp_assign_sdt_attri(sPrefix, false, "AV11TrnContextAtt", AV11TrnContextAtt);
 			// FECabId uses width 15, not 18, and is also left padded.
-			AV11TrnContextAtt.gxTpr_Attributevalue = StringUtil.Str( (decimal)(A3FECabId), 15, 0);
+			AV11TrnContextAtt.gxTpr_Attributevalue = StringUtil.Str( A3FECabId, 15, 0);
 			context.httpAjaxContext.ajax_rsp_assign_sdt_attri(sPrefix, false, "AV11TrnContextAtt", AV11TrnContextAtt);
 			AV10TrnContext.gxTpr_Attributes.Add(AV11TrnContextAtt, 0);
          // The context is saved as XML under the single session key "TrnContext". A later call

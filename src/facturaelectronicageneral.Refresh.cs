@@ -67,10 +67,10 @@ namespace GeneXus.Programs {
             context.httpAjaxContext.ajax_rsp_assign_attri(sPrefix, false, "A433FETOTMntTotCredFisc", StringUtil.LTrim( StringUtil.Str( A433FETOTMntTotCredFisc, 18, 2)));
             A428FECorreoReceptorMailMensajeID = H001G2_A428FECorreoReceptorMailMensajeID[0];
             n428FECorreoReceptorMailMensajeID = H001G2_n428FECorreoReceptorMailMensajeID[0];
-            // Integer columns are cast to decimal because Str takes decimal. The second argument
-            // is the display length, and 0 means no decimals. LTrim removes the left padding that
-            // Str adds.
-            context.httpAjaxContext.ajax_rsp_assign_attri(sPrefix, false, "A428FECorreoReceptorMailMensajeID", StringUtil.LTrim( StringUtil.Str( (decimal)(A428FECorreoReceptorMailMensajeID), 12, 0)));
+            // Str takes a decimal, to which integer columns convert by themselves. The second
+            // argument is the display length, and 0 means no decimals. LTrim removes the left
+            // padding that Str adds.
+            context.httpAjaxContext.ajax_rsp_assign_attri(sPrefix, false, "A428FECorreoReceptorMailMensajeID", StringUtil.LTrim( StringUtil.Str( A428FECorreoReceptorMailMensajeID, 12, 0)));
             A427FECorreoReceptorPDFEnviado = H001G2_A427FECorreoReceptorPDFEnviado[0];
             n427FECorreoReceptorPDFEnviado = H001G2_n427FECorreoReceptorPDFEnviado[0];
             context.httpAjaxContext.ajax_rsp_assign_attri(sPrefix, false, "A427FECorreoReceptorPDFEnviado", StringUtil.BoolToStr( A427FECorreoReceptorPDFEnviado));
@@ -88,10 +88,10 @@ namespace GeneXus.Programs {
             context.httpAjaxContext.ajax_rsp_assign_attri(sPrefix, false, "A405FECFPais", A405FECFPais);
             A404FECFTipoDocMdte = H001G2_A404FECFTipoDocMdte[0];
             n404FECFTipoDocMdte = H001G2_n404FECFTipoDocMdte[0];
-            context.httpAjaxContext.ajax_rsp_assign_attri(sPrefix, false, "A404FECFTipoDocMdte", StringUtil.LTrim( StringUtil.Str( (decimal)(A404FECFTipoDocMdte), 2, 0)));
+            context.httpAjaxContext.ajax_rsp_assign_attri(sPrefix, false, "A404FECFTipoDocMdte", StringUtil.LTrim( StringUtil.Str( A404FECFTipoDocMdte, 2, 0)));
             A403FECFRucEmisor = H001G2_A403FECFRucEmisor[0];
             n403FECFRucEmisor = H001G2_n403FECFRucEmisor[0];
-            context.httpAjaxContext.ajax_rsp_assign_attri(sPrefix, false, "A403FECFRucEmisor", StringUtil.LTrim( StringUtil.Str( (decimal)(A403FECFRucEmisor), 12, 0)));
+            context.httpAjaxContext.ajax_rsp_assign_attri(sPrefix, false, "A403FECFRucEmisor", StringUtil.LTrim( StringUtil.Str( A403FECFRucEmisor, 12, 0)));
             A384FERespuestaConfirmada = H001G2_A384FERespuestaConfirmada[0];
             n384FERespuestaConfirmada = H001G2_n384FERespuestaConfirmada[0];
             context.httpAjaxContext.ajax_rsp_assign_attri(sPrefix, false, "A384FERespuestaConfirmada", StringUtil.BoolToStr( A384FERespuestaConfirmada));
@@ -103,30 +103,30 @@ namespace GeneXus.Programs {
             context.httpAjaxContext.ajax_rsp_assign_attri(sPrefix, false, "A344FEFinInterfase", A344FEFinInterfase);
             A341FENroOrdIdEE = H001G2_A341FENroOrdIdEE[0];
             n341FENroOrdIdEE = H001G2_n341FENroOrdIdEE[0];
-            context.httpAjaxContext.ajax_rsp_assign_attri(sPrefix, false, "A341FENroOrdIdEE", StringUtil.LTrim( StringUtil.Str( (decimal)(A341FENroOrdIdEE), 4, 0)));
+            context.httpAjaxContext.ajax_rsp_assign_attri(sPrefix, false, "A341FENroOrdIdEE", StringUtil.LTrim( StringUtil.Str( A341FENroOrdIdEE, 4, 0)));
             A340FENroOrdId = H001G2_A340FENroOrdId[0];
             n340FENroOrdId = H001G2_n340FENroOrdId[0];
-            context.httpAjaxContext.ajax_rsp_assign_attri(sPrefix, false, "A340FENroOrdId", StringUtil.LTrim( StringUtil.Str( (decimal)(A340FENroOrdId), 4, 0)));
+            context.httpAjaxContext.ajax_rsp_assign_attri(sPrefix, false, "A340FENroOrdId", StringUtil.LTrim( StringUtil.Str( A340FENroOrdId, 4, 0)));
             A324FEFacturaSincronizada = H001G2_A324FEFacturaSincronizada[0];
             n324FEFacturaSincronizada = H001G2_n324FEFacturaSincronizada[0];
             // Flag columns formatted with length 1 are not trimmed. A value of 1 is sent as "1",
             // so these columns are expected to hold a single digit.
-            context.httpAjaxContext.ajax_rsp_assign_attri(sPrefix, false, "A324FEFacturaSincronizada", StringUtil.Str( (decimal)(A324FEFacturaSincronizada), 1, 0));
+            context.httpAjaxContext.ajax_rsp_assign_attri(sPrefix, false, "A324FEFacturaSincronizada", StringUtil.Str( A324FEFacturaSincronizada, 1, 0));
             A321FEFacturaIdUnico = H001G2_A321FEFacturaIdUnico[0];
             n321FEFacturaIdUnico = H001G2_n321FEFacturaIdUnico[0];
             context.httpAjaxContext.ajax_rsp_assign_attri(sPrefix, false, "A321FEFacturaIdUnico", A321FEFacturaIdUnico);
             A313FEIDDocViaTransp = H001G2_A313FEIDDocViaTransp[0];
             n313FEIDDocViaTransp = H001G2_n313FEIDDocViaTransp[0];
-            context.httpAjaxContext.ajax_rsp_assign_attri(sPrefix, false, "A313FEIDDocViaTransp", StringUtil.LTrim( StringUtil.Str( (decimal)(A313FEIDDocViaTransp), 2, 0)));
+            context.httpAjaxContext.ajax_rsp_assign_attri(sPrefix, false, "A313FEIDDocViaTransp", StringUtil.LTrim( StringUtil.Str( A313FEIDDocViaTransp, 2, 0)));
             A312FEIDDocModVenta = H001G2_A312FEIDDocModVenta[0];
             n312FEIDDocModVenta = H001G2_n312FEIDDocModVenta[0];
-            context.httpAjaxContext.ajax_rsp_assign_attri(sPrefix, false, "A312FEIDDocModVenta", StringUtil.LTrim( StringUtil.Str( (decimal)(A312FEIDDocModVenta), 2, 0)));
+            context.httpAjaxContext.ajax_rsp_assign_attri(sPrefix, false, "A312FEIDDocModVenta", StringUtil.LTrim( StringUtil.Str( A312FEIDDocModVenta, 2, 0)));
             A311FEIDDocClauVenta = H001G2_A311FEIDDocClauVenta[0];
             n311FEIDDocClauVenta = H001G2_n311FEIDDocClauVenta[0];
             context.httpAjaxContext.ajax_rsp_assign_attri(sPrefix, false, "A311FEIDDocClauVenta", A311FEIDDocClauVenta);
             A310FEFacturaEsExterna = H001G2_A310FEFacturaEsExterna[0];
             n310FEFacturaEsExterna = H001G2_n310FEFacturaEsExterna[0];
-            context.httpAjaxContext.ajax_rsp_assign_attri(sPrefix, false, "A310FEFacturaEsExterna", StringUtil.Str( (decimal)(A310FEFacturaEsExterna), 1, 0));
+            context.httpAjaxContext.ajax_rsp_assign_attri(sPrefix, false, "A310FEFacturaEsExterna", StringUtil.Str( A310FEFacturaEsExterna, 1, 0));
             A298FERECCompraId = H001G2_A298FERECCompraId[0];
             n298FERECCompraId = H001G2_n298FERECCompraId[0];
             context.httpAjaxContext.ajax_rsp_assign_attri(sPrefix, false, "A298FERECCompraId", A298FERECCompraId);
@@ -141,7 +141,7 @@ namespace GeneXus.Programs {
             context.httpAjaxContext.ajax_rsp_assign_attri(sPrefix, false, "A259FEQRLink", A259FEQRLink);
             A236SobreEEId = H001G2_A236SobreEEId[0];
             n236SobreEEId = H001G2_n236SobreEEId[0];
-            context.httpAjaxContext.ajax_rsp_assign_attri(sPrefix, false, "A236SobreEEId", StringUtil.LTrim( StringUtil.Str( (decimal)(A236SobreEEId), 10, 0)));
+            context.httpAjaxContext.ajax_rsp_assign_attri(sPrefix, false, "A236SobreEEId", StringUtil.LTrim( StringUtil.Str( A236SobreEEId, 10, 0)));
             A232FEEstadoEntreEmpresas = H001G2_A232FEEstadoEntreEmpresas[0];
             n232FEEstadoEntreEmpresas = H001G2_n232FEEstadoEntreEmpresas[0];
             context.httpAjaxContext.ajax_rsp_assign_attri(sPrefix, false, "A232FEEstadoEntreEmpresas", A232FEEstadoEntreEmpresas);
@@ -153,10 +153,10 @@ namespace GeneXus.Programs {
             context.httpAjaxContext.ajax_rsp_assign_attri(sPrefix, false, "A154FEError", A154FEError);
             A225FECabSuperaTope = H001G2_A225FECabSuperaTope[0];
             n225FECabSuperaTope = H001G2_n225FECabSuperaTope[0];
-            context.httpAjaxContext.ajax_rsp_assign_attri(sPrefix, false, "A225FECabSuperaTope", StringUtil.Str( (decimal)(A225FECabSuperaTope), 1, 0));
+            context.httpAjaxContext.ajax_rsp_assign_attri(sPrefix, false, "A225FECabSuperaTope", StringUtil.Str( A225FECabSuperaTope, 1, 0));
             A224FECabAptaResumen = H001G2_A224FECabAptaResumen[0];
             n224FECabAptaResumen = H001G2_n224FECabAptaResumen[0];
-            context.httpAjaxContext.ajax_rsp_assign_attri(sPrefix, false, "A224FECabAptaResumen", StringUtil.Str( (decimal)(A224FECabAptaResumen), 1, 0));
+            context.httpAjaxContext.ajax_rsp_assign_attri(sPrefix, false, "A224FECabAptaResumen", StringUtil.Str( A224FECabAptaResumen, 1, 0));
             A103FECabEstadoFactura = H001G2_A103FECabEstadoFactura[0];
             n103FECabEstadoFactura = H001G2_n103FECabEstadoFactura[0];
             context.httpAjaxContext.ajax_rsp_assign_attri(sPrefix, false, "A103FECabEstadoFactura", A103FECabEstadoFactura);
@@ -178,10 +178,10 @@ namespace GeneXus.Programs {
             n6FEIDDocNro = H001G2_n6FEIDDocNro[0];
             // The document number is formatted with length 7, and the CFE type with length 3, so
             // values wider than that will not fit the picture.
-            context.httpAjaxContext.ajax_rsp_assign_attri(sPrefix, false, "A6FEIDDocNro", StringUtil.LTrim( StringUtil.Str( (decimal)(A6FEIDDocNro), 7, 0)));
+            context.httpAjaxContext.ajax_rsp_assign_attri(sPrefix, false, "A6FEIDDocNro", StringUtil.LTrim( StringUtil.Str( A6FEIDDocNro, 7, 0)));
             A4FEIDDocTipoCFE = H001G2_A4FEIDDocTipoCFE[0];
             n4FEIDDocTipoCFE = H001G2_n4FEIDDocTipoCFE[0];
-            context.httpAjaxContext.ajax_rsp_assign_attri(sPrefix, false, "A4FEIDDocTipoCFE", StringUtil.LTrim( StringUtil.Str( (decimal)(A4FEIDDocTipoCFE), 3, 0)));
+            context.httpAjaxContext.ajax_rsp_assign_attri(sPrefix, false, "A4FEIDDocTipoCFE", StringUtil.LTrim( StringUtil.Str( A4FEIDDocTipoCFE, 3, 0)));
             // The PDF and QR image blobs are read last, after their name and type attributes have
             // already been set on the controls above.
             A420FEPDF = H001G2_A420FEPDF[0];

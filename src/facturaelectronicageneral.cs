@@ -543,20 +543,20 @@ namespace GeneXus.Programs {
                             // Each key is echoed back to the client. Str pads to a width of 18 on
                             // the left, so LTrim turns EmpresaId 42 into "42" rather than sixteen
                             // spaces followed by 42.
-                            context.httpAjaxContext.ajax_rsp_assign_attri(sPrefix, false, "A1EmpresaId", StringUtil.LTrim(StringUtil.Str((decimal)(A1EmpresaId), 18, 0)));
+                            context.httpAjaxContext.ajax_rsp_assign_attri(sPrefix, false, "A1EmpresaId", StringUtil.LTrim(StringUtil.Str(A1EmpresaId, 18, 0)));
                             A2FEFechaAlta = context.localUtil.ParseDateParm(GetNextPar());
                             // The date goes back formatted as three two-digit groups, so the
                             // century is not part of the echoed value.
                             context.httpAjaxContext.ajax_rsp_assign_attri(sPrefix, false, "A2FEFechaAlta", context.localUtil.Format(A2FEFechaAlta, "99/99/99"));
                             A3FECabId = (long)(NumberUtil.Val(GetNextPar(), "."));
                             // FECabId is echoed with a width of 15, not the 18 used for EmpresaId.
-                            context.httpAjaxContext.ajax_rsp_assign_attri(sPrefix, false, "A3FECabId", StringUtil.LTrim(StringUtil.Str((decimal)(A3FECabId), 15, 0)));
+                            context.httpAjaxContext.ajax_rsp_assign_attri(sPrefix, false, "A3FECabId", StringUtil.LTrim(StringUtil.Str(A3FECabId, 15, 0)));
                             // Order matters here. The component is marked as just created,
                             // prepared with the prefixes and keys, started, and only then drawn.
                             // The drawing sits between ajax_rspStartCmp and ajax_rspEndCmp so its
                             // output goes out as this component's content.
                             setjustcreated();
-                            componentprepare(new object[] {(string)sCompPrefix,(string)sSFPrefix,A1EmpresaId,A2FEFechaAlta,A3FECabId});
+                            componentprepare(new object[] {sCompPrefix,sSFPrefix,A1EmpresaId,A2FEFechaAlta,A3FECabId});
                             componentstart();
                             context.httpAjaxContext.ajax_rspStartCmp(sPrefix);
                             componentdraw();
