@@ -272,17 +272,17 @@ namespace GeneXus.Programs
         /// </summary>
         public override string getstring(string sGXControl)
         {
-            string StrCtrl1;
+            string sCtrlName;
             if (StringUtil.StrCmp(StringUtil.Substring(sGXControl, 1, 1), "&") == 0)
             {
-                StrCtrl1 = StringUtil.Substring(sGXControl, 2, StringUtil.Len(sGXControl) - 1);
+                sCtrlName = StringUtil.Substring(sGXControl, 2, StringUtil.Len(sGXControl) - 1);
             }
             else
             {
-                StrCtrl1 = sGXControl;
+                sCtrlName = sGXControl;
             }
             // If the name is only "&", the remaining part is empty and the read uses prefix+"v".
-            return cgiGet(sPrefix + "v" + StringUtil.Upper(StrCtrl1));
+            return cgiGet(sPrefix + "v" + StringUtil.Upper(sCtrlName));
         }
         public override void componentjscripts()
         {
